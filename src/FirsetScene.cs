@@ -41,5 +41,6 @@ public class FirsetScene : MonoBehaviour
     }
     public void yinsi()
     {
+        AndroidTool.single.TimerAD();
     }
 }

@@ -56,7 +56,8 @@ public class GameTests
         Assert.Equal(0, PlayerPrefs.GetInt("CurrentLevel"));
         scene.kefu();
         scene.moregame();
-        Assert.Matches(@"LoadScene 1\s+LoadScene 3\s+LoadScene 0\s+Kefu\s+Java KeFu\(\)\s+MoreGame\s+Java MoreGame\(\)", output.ToString());
+        scene.yinsi();
+        Assert.Matches(@"LoadScene 1\s+LoadScene 3\s+LoadScene 0\s+Kefu\s+Java KeFu\(\)\s+MoreGame\s+Java MoreGame\(\)\s+\S+\s+Java YinSiXieYi\(\)", output.ToString());
     }
 
     [Fact]
