@@ -53,13 +53,12 @@ public class AndroidTool : MonoBehaviour
  /// <summary>
     /// 调用安卓播放广告
     /// </summary>
-    void Ad1Func(AndroidToolEnum i=AndroidToolEnum.None)
+    void Ad1Func(AndroidToolEnum type=AndroidToolEnum.None)
     {
-        int k = (int)i;
-        Debug.Log(string.Format("视频广告{0}",i));
+        Debug.Log(string.Format("视频广告{0}",type));
         // The type travels as text, e.g. value 2 is sent as "2" and parsed back by
         // AdSuccessCallBack.
-        jo.Call(gameVideo1, new object[] {k.ToString() });
+        jo.Call(gameVideo1, ((int)type).ToString());
     }
     public void Ad2Func()
     {
